@@ -156,5 +156,21 @@ namespace DRAVETIA.Tests {
                 CultureInfo.CurrentCulture = culture;
             }
         }
+
+        [Fact]
+        public void ReceiptDateConvertsLocalTimeToUtc() {
+            var tz = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "Asia/Bangkok");
+            TimeZoneInfo.ClearCachedData();
+            try {
+                var local = new DateTime(2026, 12, 11, 9, 21, 9, DateTimeKind.Local);
+                Assert.Equal("2026-12-11T02:21:09Z", Params(new EventTransactionInitiated().SetReceiptDate(local).ToDictionary())["receipt_date"]);
+                Assert.Equal("2026-12-11T02:21:09Z", Params(new EventTransactionCompleted().SetReceiptDate(local).ToDictionary())["receipt_date"]);
+                Assert.Equal("2026-12-11T02:21:09Z", Params(new EventTransactionFailed().SetReceiptDate(local).ToDictionary())["receipt_date"]);
+            } finally {
+                Environment.SetEnvironmentVariable("TZ", tz);
+                TimeZoneInfo.ClearCachedData();
+            }
+        }
     }
 }

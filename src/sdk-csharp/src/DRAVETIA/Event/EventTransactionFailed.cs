@@ -68,7 +68,7 @@ namespace DRAVETIA.Event {
 
         public EventTransactionFailed SetReceiptDate(DateTime date)
         {
-            AddParam("receipt_date", date.ToString("yyyy-MM-ddTHH:mm:ssZ", CultureInfo.InvariantCulture));
+            AddParam("receipt_date", (date.Kind == DateTimeKind.Local ? date.ToUniversalTime() : date).ToString("yyyy-MM-ddTHH:mm:ssZ", CultureInfo.InvariantCulture));
             return this;
         }
 

@@ -53,7 +53,7 @@ namespace DRAVETIA.Event {
         }
 
         public EventTransactionInitiated SetReceiptDate(DateTime date) {
-            AddParam("receipt_date", date.ToString("yyyy-MM-ddTHH:mm:ssZ", CultureInfo.InvariantCulture));
+            AddParam("receipt_date", (date.Kind == DateTimeKind.Local ? date.ToUniversalTime() : date).ToString("yyyy-MM-ddTHH:mm:ssZ", CultureInfo.InvariantCulture));
             return this;
         }
 
